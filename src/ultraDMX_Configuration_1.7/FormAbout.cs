@@ -1,0 +1,10 @@
+namespace ultraDMX_Configuration
+{
+    public partial class FormAbout : System.Windows.Forms.Form
+    {
+        public FormAbout()
+        {
+            InitializeComponent();
+        }
+    }
+}
