@@ -90,6 +90,26 @@ namespace Dormerel
                     }
                 }
             }
+
+            //	Mono never raises DataReceived: poll the port, one reader at a time
+            if (Type.GetType("Mono.Runtime") != null && Monitor.TryEnter(_ReceivedBytes))
+            {
+                try
+                {
+                    if (_Port != null && _Port.IsOpen && _Port.BytesToRead > 0)
+                    {
+                        _Port_DataReceived(_Port, null);
+                    }
+                }
+                catch
+                {
+                    // port closed - skip it
+                }
+                finally
+                {
+                    Monitor.Exit(_ReceivedBytes);
+                }
+            }
         }
 
         public void Close()
@@ -118,7 +138,6 @@ namespace Dormerel
  
                 this._PortName = PortName;
                 this._Port = new SerialPort(PortName);
-                this._Port.ReceivedBytesThreshold = 1;
                 this._Port.WriteTimeout = 50;
                 this._Port.DataReceived += new SerialDataReceivedEventHandler(this._Port_DataReceived);
                 this._Port.Open();
