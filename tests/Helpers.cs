@@ -21,6 +21,7 @@ namespace UltraDMX.Tests
     public class UiThread : IDisposable
     {
         private Form _Host;
+        private readonly List<string> _Boxes = new List<string>();
 
         public UiThread()
         {
@@ -36,6 +37,10 @@ namespace UltraDMX.Tests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
+                        lock (_Boxes)
+                        {
+                            _Boxes.Add(f.Text);
+                        }
                         f.DialogResult = DialogResult.OK;
                     }
                 };
@@ -47,6 +52,15 @@ namespace UltraDMX.Tests
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+        }
+
+        /// <summary>The captions of the message boxes answered so far.</summary>
+        public string[] Boxes()
+        {
+            lock (_Boxes)
+            {
+                return _Boxes.ToArray();
+            }
         }
 
         public T Run<T>(Func<T> f)
@@ -208,18 +222,28 @@ namespace UltraDMX.Tests
         public readonly UiThread Ui;
         public readonly Widget Widget;
         public readonly FormMainConfiguration Main;
+        private int _BoxesSeen;
 
         public App(UiThread ui, params string[] widgetArgs)
         {
             Ui = ui;
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Widget = new Widget(widgetArgs);
+            _BoxesSeen = ui.Boxes().Length;
             Main = ui.Run(() =>
             {
                 FormMainConfiguration f = new FormMainConfiguration();
                 f.Show();
                 return f;
             });
+        }
+
+        /// <summary>Waits until the message boxes with these captions have been shown and answered.</summary>
+        public void AnsweredBoxes(params string[] captions)
+        {
+            Wait.Until(() => Ui.Boxes().Length >= _BoxesSeen + captions.Length, string.Join(", ", captions) + " boxes");
+            Assert.Equal(captions, Ui.Boxes().Skip(_BoxesSeen).ToArray());
+            _BoxesSeen += captions.Length;
         }
 
         public T Find<T>(string name, Form form = null) where T : Control
@@ -299,6 +323,7 @@ namespace UltraDMX.Tests
                 Main.Dispose();
             });
             Widget.Dispose();
+            Assert.Equal(_BoxesSeen, Ui.Boxes().Length);
         }
     }
 }

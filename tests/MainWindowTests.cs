@@ -96,6 +96,7 @@ namespace UltraDMX.Tests
                 app.Click("ButtonApply");
                 app.Widget.WaitForLog("^SetWidgetParameters break=25 mab=6 rate=30 ");
                 app.Widget.WaitForLog("^GetWidgetParameters user=0 -> break=25 mab=6 rate=30$");
+                app.AnsweredBoxes("Update");
 
                 app.Click("ButtonDetect");
                 app.Click("ButtonRefresh");
@@ -139,6 +140,7 @@ namespace UltraDMX.Tests
                 app.Click("ButtonApplyAdvanced");
                 app.Widget.WaitForLog("^SetCELNZParameters length=15 uid=6A 6B 00 00 00 07 usb_retry=11 label3_major=5 label3_minor=3 splitter=0 rdm=2 tx_speed=16 rx_speed=1$");
                 app.Widget.WaitForLog("^GetCELNZParameters .* usb_retry=11 ");
+                app.AnsweredBoxes("Warning!", "Update");
 
                 app.Click("ButtonDetect");
                 app.Click("ButtonRefresh");
@@ -163,6 +165,7 @@ namespace UltraDMX.Tests
                 app.Click("ButtonApplyAdvanced");
                 app.Widget.WaitForLog("^SetCELNZParameters length=12 .* splitter=1$");
                 app.Widget.WaitForLog("^GetCELNZParameters .* splitter=1$");
+                app.AnsweredBoxes("Warning!", "Update");
             }
         }
 
@@ -179,6 +182,7 @@ namespace UltraDMX.Tests
                 });
                 app.Click("ButtonSetUID");
                 app.Widget.WaitForLog("^SetSolnoNexUID uid=6A 6B 00 00 00 2A$");
+                app.AnsweredBoxes("Warning!");
                 app.Click("ButtonRefresh");
                 Wait.Until(() => app.Text("textBoxUID") == "6A 6B 00 00 00 2A ", "new UID");
             }
@@ -206,6 +210,7 @@ namespace UltraDMX.Tests
                     app.Widget.WaitForLog("^bootloader page 2 size=2 -> 0x11$");
                     app.Widget.WaitForLog("^bootloader page 3 size=1 -> 0x11$");
                     app.Widget.WaitForLog("^bootloader left after 3 pages$");
+                    app.AnsweredBoxes("Success");
                     app.Widget.WaitForLog("^GetWidgetParameters", app.Widget.Log().FindIndex(l => l.StartsWith("bootloader left")));
                 }
             }
@@ -234,6 +239,7 @@ namespace UltraDMX.Tests
 
                 app.Click("ButtonApply");
                 Assert.Empty(silent.ReadAvailable(500));
+                app.AnsweredBoxes("Error");
             }
         }
 
