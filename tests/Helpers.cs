@@ -29,8 +29,7 @@ namespace UltraDMX.Tests
             Thread thread = new Thread(() =>
             {
                 _Host = new Form();
-                _Host.CreateControl();
-                IntPtr handle = _Host.Handle;
+                IntPtr handle = _Host.Handle; // creates the window that Invoke marshals through
                 System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer();
                 boxes.Interval = 100;
                 boxes.Tick += (s, e) =>

@@ -4,12 +4,13 @@ using System.Linq;
 using Dormerel;
 using ultraDMX_Configuration;
 using Xunit;
+using static UltraDMX.Tests.ProtocolTests;
 
 namespace UltraDMX.Tests
 {
     public class ProtocolTests
     {
-        private static byte[] B(params int[] values)
+        internal static byte[] B(params int[] values)
         {
             return values.Select(v => (byte)v).ToArray();
         }
@@ -145,11 +146,6 @@ namespace UltraDMX.Tests
     [Collection("UI")]
     public class CommunicatorTests
     {
-        private static byte[] B(params int[] values)
-        {
-            return values.Select(v => (byte)v).ToArray();
-        }
-
         private static List<DormerelPacket> Listen(DormerelCommunicator communicator)
         {
             List<DormerelPacket> received = new List<DormerelPacket>();
