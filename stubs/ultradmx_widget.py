@@ -184,6 +184,7 @@ def main():
                     bootloader += 1
                     log(f"bootloader page {bootloader} size={size} -> 0x11")
                     send(master, b"\x11")
+                # a second without data ends it; the program waits a second before its first page
                 if now - last_data > (1.0 if bootloader else 3.0):
                     log(f"bootloader left after {bootloader} pages")
                     bootloader = None
