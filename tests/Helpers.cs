@@ -229,12 +229,20 @@ namespace UltraDMX.Tests
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Widget = new Widget(widgetArgs);
             _BoxesSeen = ui.Boxes().Length;
-            Main = ui.Run(() =>
+            try
             {
-                FormMainConfiguration f = new FormMainConfiguration();
-                f.Show();
-                return f;
-            });
+                Main = ui.Run(() =>
+                {
+                    FormMainConfiguration f = new FormMainConfiguration();
+                    f.Show();
+                    return f;
+                });
+            }
+            catch
+            {
+                Widget.Dispose();
+                throw;
+            }
         }
 
         /// <summary>Waits until the message boxes with these captions have been shown and answered.</summary>
