@@ -299,6 +299,12 @@ namespace UltraDMX.Tests
             });
         }
 
+        /// <summary>Break time, mark after break and output rate, as the Parameters tab shows them.</summary>
+        public int[] WidgetParameterTrackBars()
+        {
+            return new[] { TrackBar("trackBarDMXBreakTime"), TrackBar("trackBarDMXMarkAfterBreakTime"), TrackBar("trackBarOutputRate") };
+        }
+
         /// <summary>Chooses the stand-in's port in the COM Port box and waits until every reply is shown.</summary>
         public void Connect()
         {

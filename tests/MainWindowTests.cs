@@ -55,7 +55,7 @@ namespace UltraDMX.Tests
                 Assert.Equal("V2.1", app.Text("LabelFirmwareVersionValue"));
                 Assert.Equal("DMXking.com", app.Text("LabelManufacturerValue"));
                 Assert.Equal("ultraDMX Pro", app.Text("LabelDeviceNameValue"));
-                Assert.Equal(new[] { 19, 4, 40 }, new[] { app.TrackBar("trackBarDMXBreakTime"), app.TrackBar("trackBarDMXMarkAfterBreakTime"), app.TrackBar("trackBarOutputRate") });
+                Assert.Equal(new[] { 19, 4, 40 }, app.WidgetParameterTrackBars());
                 Assert.Equal("6A 6B 12 34 56 78 ", app.Text("textBoxUID"));
                 Assert.Equal(10, app.TrackBar("trackBarUSBRetryCount"));
                 Assert.Equal(new[] { "4", "3" }, new[] { app.Text("textBoxFWmajor"), app.Text("textBoxFWminor") });
@@ -80,7 +80,7 @@ namespace UltraDMX.Tests
                 app.Click("buttonBreakTimeUp");
                 app.Click("buttonMarkAfterBreakTimeDown");
                 app.Click("buttonOutputRateDown");
-                Assert.Equal(new[] { 20, 3, 39 }, new[] { app.TrackBar("trackBarDMXBreakTime"), app.TrackBar("trackBarDMXMarkAfterBreakTime"), app.TrackBar("trackBarOutputRate") });
+                Assert.Equal(new[] { 20, 3, 39 }, app.WidgetParameterTrackBars());
                 Assert.Equal(new[] { "208µs", "32.0µs", "39Hz" }, new[] { app.Text("labelDMXBreakTimeValue"), app.Text("labelDMXMarkAfterBreakTimeValue"), app.Text("labelOutputRateValue") });
                 app.TrackBar("trackBarDMXBreakTime", 127);
                 Assert.Equal("1.35ms", app.Text("labelDMXBreakTimeValue"));
@@ -88,7 +88,7 @@ namespace UltraDMX.Tests
                 Assert.Equal(127, app.TrackBar("trackBarDMXBreakTime"));
 
                 app.Click("ButtonDefaults");
-                Assert.Equal(new[] { 19, 4, 40 }, new[] { app.TrackBar("trackBarDMXBreakTime"), app.TrackBar("trackBarDMXMarkAfterBreakTime"), app.TrackBar("trackBarOutputRate") });
+                Assert.Equal(new[] { 19, 4, 40 }, app.WidgetParameterTrackBars());
 
                 app.TrackBar("trackBarDMXBreakTime", 25);
                 app.TrackBar("trackBarDMXMarkAfterBreakTime", 6);
@@ -101,7 +101,7 @@ namespace UltraDMX.Tests
                 app.Click("ButtonDetect");
                 app.Click("ButtonRefresh");
                 app.WaitForDeviceInformation();
-                Assert.Equal(new[] { 25, 6, 30 }, new[] { app.TrackBar("trackBarDMXBreakTime"), app.TrackBar("trackBarDMXMarkAfterBreakTime"), app.TrackBar("trackBarOutputRate") });
+                Assert.Equal(new[] { 25, 6, 30 }, app.WidgetParameterTrackBars());
             }
         }
 
@@ -116,7 +116,7 @@ namespace UltraDMX.Tests
                 Environment.CurrentDirectory = dir;
                 _Ui.Run(() => app.Main.LoadDefaults());
                 app.Click("ButtonDefaults");
-                Assert.Equal(new[] { 127, 1, 40 }, new[] { app.TrackBar("trackBarDMXBreakTime"), app.TrackBar("trackBarDMXMarkAfterBreakTime"), app.TrackBar("trackBarOutputRate") });
+                Assert.Equal(new[] { 127, 1, 40 }, app.WidgetParameterTrackBars());
                 Directory.Delete(dir, true);
             }
         }
