@@ -53,6 +53,10 @@ namespace Dormerel
 
     public static bool operator ==(RDM_UID LHS, RDM_UID RHS)
     {
+      if (ReferenceEquals(LHS, null) || ReferenceEquals(RHS, null))
+      {
+        return ReferenceEquals(LHS, RHS);
+      }
       for (int I = 0; I < 6; I++)
       {
         if (LHS.UID[I] != RHS.UID[I])
@@ -77,7 +81,12 @@ namespace Dormerel
     }
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      int Hash = 0;
+      for (int I = 0; I < 6; I++)
+      {
+        Hash = Hash * 31 + _UID[I];
+      }
+      return Hash;
     }
 
     public static RDM_UID operator -(RDM_UID LHS, RDM_UID RHS)

@@ -63,6 +63,9 @@ namespace UltraDMX.Tests
             Assert.True(a != one);
             Assert.False(a.Equals("6A 6B 00 00 00 FF "));
             Assert.Equal(a, RDM_UID.Parse(a.ToString()));
+            Assert.Single(new HashSet<RDM_UID> { a, RDM_UID.Parse(a.ToString()) });
+            RDM_UID none = null;
+            Assert.True(a != null && null != a && none == null);
 
             Assert.Throws<InvalidCastException>(() => RDM_UID.Parse("6A 6B 00 00"));
             Assert.Throws<InvalidCastException>(() => RDM_UID.Parse("6A 6B 00 00 00 XY"));
