@@ -269,7 +269,8 @@ namespace Dormerel
                     //	Full packet is available!
                     if (CPacket.Length > 0)
                     {
-                        if (DormerelReply.IsValidDormerelPacket(CPacket))
+                        //	A frame whose own length says it is whole but that is invalid is dropped too
+                        if (DormerelReply.IsValidDormerelPacket(CPacket) || (CPacket.Length >= 0x04 && CPacket[0x02] + (CPacket[0x03] << 8) + 5 <= CPacket.Length))
                         {
                             DormerelReply Reply = DormerelReply.CreateReply(CPacket);
 

@@ -191,6 +191,9 @@ namespace UltraDMX.Tests
                     pty.Write(dmx.Skip(7).ToArray());
                     Wait.Until(() => Count(received) == 2, "split frame");
                     Assert.Equal(B(0xE7, 0x10, 0xE7), ((DormerelReceviedDMXPacketReply)received[1]).DMXBytes);
+
+                    pty.Write(B(0x7E, 9, 1, 0, 0, 0xE7, 0x7E, 10, 4, 0, 1, 0, 0, 0, 0xE7));
+                    Wait.Until(() => Count(received) == 3, "frame after a frame of an unknown label");
                     Assert.True(communicator.DevicePresent);
                 }
                 finally
