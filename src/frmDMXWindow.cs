@@ -120,7 +120,7 @@ namespace ArtNetRDM
 
 		private void DMXDisplayControl_MouseWheel(object sender, MouseEventArgs e)
 		{
-			if (_SelectedBlock >= 0 & _SelectedBlock < _DMXValues.Length)
+			if (_DisplayOnly == false && (_SelectedBlock >= 0 & _SelectedBlock < _DMXValues.Length))
 			{
 				int Delta = (int)Math.Round((double)(e.Delta / 120)) * _AdjustSize;
 				if (e.Delta != 0)

@@ -166,6 +166,7 @@ namespace UltraDMX.Tests
                     Mouse(display, "Move", 0);
                     Mouse(display, "Down", 0, MouseButtons.Left);
                     Mouse(display, "DoubleClick", 1, MouseButtons.Left);
+                    Mouse(display, "Wheel", 0, MouseButtons.None, 120);
                 });
                 Assert.Equal(new byte[] { 8, 255, 63, 0 }, values());
             }
