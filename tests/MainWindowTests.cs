@@ -200,7 +200,6 @@ namespace UltraDMX.Tests
             {
                 using (App app = new App(_Ui))
                 {
-                    Environment.CurrentDirectory = Application.StartupPath;
                     app.Connect();
                     Assert.Equal(new[] { "0109_test.enc" }, _Ui.Run(() => app.Find<ComboBox>("comboBoxFirmware").Items.Cast<string>().ToArray()));
 

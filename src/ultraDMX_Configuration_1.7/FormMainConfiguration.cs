@@ -902,7 +902,7 @@ namespace ultraDMX_Configuration
                 int CurrentPageSize = 0;
                 int LengthofFile = 0;
                 int CharsRead = 0;
-                StreamReader sr = new StreamReader(LoadFileName);
+                StreamReader sr = new StreamReader(Path.Combine(Application.StartupPath, LoadFileName));
 
                 string s = sr.ReadToEnd();
                 int ByteCount = s.Length;
