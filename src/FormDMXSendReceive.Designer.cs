@@ -195,7 +195,7 @@ namespace ultraDMX_Configuration
             this.trackBarNumberChannels.TabIndex = 13;
             this.trackBarNumberChannels.TickStyle = System.Windows.Forms.TickStyle.None;
             this.trackBarNumberChannels.Value = 512;
-            this.trackBarNumberChannels.ValueChanged += new System.EventHandler(this.trackBarNumberOutput_ValueChanged);
+            this.trackBarNumberChannels.ValueChanged += new System.EventHandler(this.trackBarNumberChannels_ValueChanged);
             // 
             // buttonManual
             // 
@@ -240,7 +240,7 @@ namespace ultraDMX_Configuration
             this.trackBarUpdateRate.TabIndex = 9;
             this.trackBarUpdateRate.TickStyle = System.Windows.Forms.TickStyle.None;
             this.trackBarUpdateRate.Value = 40;
-            this.trackBarUpdateRate.ValueChanged += new System.EventHandler(this.trackBarAnimationSpeed_ValueChanged);
+            this.trackBarUpdateRate.ValueChanged += new System.EventHandler(this.trackBarUpdateRate_ValueChanged);
             // 
             // buttonChase
             // 

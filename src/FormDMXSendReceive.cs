@@ -221,13 +221,13 @@ namespace ultraDMX_Configuration
             }
         }
 
-        private void trackBarNumberOutput_ValueChanged(object sender, EventArgs e)
+        private void trackBarNumberChannels_ValueChanged(object sender, EventArgs e)
         {
             _DMXLength = this.trackBarNumberChannels.Value;
             this.labelNumberChannelsValue.Text = _DMXLength.ToString();
         }
 
-        private void trackBarAnimationSpeed_ValueChanged(object sender, EventArgs e)
+        private void trackBarUpdateRate_ValueChanged(object sender, EventArgs e)
         {
             //timer is in milliseconds, modify label since we don't do decimal
             int milliseconds = Convert.ToUInt16((1 / (double)this.trackBarUpdateRate.Value) * 1000);
