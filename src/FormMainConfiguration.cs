@@ -356,7 +356,7 @@ namespace ultraDMX_Configuration
                     //firmware stuff
                     switch (_DeviceID)
                     {
-                        case 0x0000:
+                        case ((UInt16)DormerelModel.ProRS485):
                             {
                                 labelFWmajor.Visible = false;
                                 textBoxFWmajor.Visible = false;
@@ -376,7 +376,7 @@ namespace ultraDMX_Configuration
                                 
                                 break;
                             }
-                        case 0x0001:
+                        case ((UInt16)DormerelModel.OpenRS485):
                             {
                                 labelFWmajor.Visible = true;
                                 textBoxFWmajor.Visible = true;
@@ -412,7 +412,7 @@ namespace ultraDMX_Configuration
                                 filename = "0079*.enc";
                                 break;
                             }
-                        case 0x0002:
+                        case ((UInt16)DormerelModel.ProRS422):
                             {
                                 labelFWmajor.Visible = true;
                                 textBoxFWmajor.Visible = true;
@@ -445,7 +445,7 @@ namespace ultraDMX_Configuration
                                 filename = "0080*.enc";
                                 break;
                             }
-                        case 0x0003:
+                        case ((UInt16)DormerelModel.OpenRS422):
                             {
                                 labelFWmajor.Visible = true;
                                 textBoxFWmajor.Visible = true;
@@ -478,7 +478,7 @@ namespace ultraDMX_Configuration
                                 filename = "0084*.enc";
                                 break;
                             }
-                        case 0x0004:
+                        case ((UInt16)DormerelModel.UltraPro):
                             {
                                 labelFWmajor.Visible = true;
                                 textBoxFWmajor.Visible = true;
