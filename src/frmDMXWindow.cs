@@ -51,7 +51,7 @@ namespace ArtNetRDM
 
 			ToolStripMenuItem toolStripMenuItemWheelSize = new ToolStripMenuItem("Adjust Wheel Step");
 			toolStripMenuItemWheelSize.Name = "toolStripMenuItemAdjustSize";
-			int[] Sizes = new int[8] { 1, 2, 4, 8, 16, _NumberBlocksX, 64, 128 }; 
+			int[] Sizes = new int[8] { 1, 2, 4, 8, 16, 32, 64, 128 }; 
 
 			for (int i = 0; i < Sizes.Length; i++)
 			{
@@ -68,7 +68,7 @@ namespace ArtNetRDM
 
 			ToolStripMenuItem toolStripMenuItemEditValue = new ToolStripMenuItem("Value");
 			toolStripMenuItemEditValue.Name = "toolStripMenuItemAdjustName";
-			int[] Values = new int[9] { 0, 2, 4, 8, 16, _NumberBlocksX, 64, 128, 255 };
+			int[] Values = new int[9] { 0, 2, 4, 8, 16, 32, 64, 128, 255 };
 			for (int i = 0; i < Values.Length; i++)
 			{
 				ToolStripMenuItem T = new ToolStripMenuItem(Values[i].ToString());
