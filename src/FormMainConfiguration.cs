@@ -288,7 +288,7 @@ namespace ultraDMX_Configuration
                     trackBarDMXRXSpeed.Value = reply.DMXRXSpeed; 
                     if (reply.DMXRXSpeed > 0)
                     {
-                        double m = 1 / ((double)trackBarDMXRXSpeed.Value * (double)0.005);
+                        double m = 1 / (trackBarDMXRXSpeed.Value * 0.005);
                         labelDMXRXSpeedValue.Text = m.ToString("000.0"); 
                     }
                     else
@@ -704,7 +704,7 @@ namespace ultraDMX_Configuration
         {        
             if (trackBarDMXRXSpeed.Value > 0)
             {
-                double m = 1 / ((double)trackBarDMXRXSpeed.Value * (double)0.005);
+                double m = 1 / (trackBarDMXRXSpeed.Value * 0.005);
                 labelDMXRXSpeedValue.Text = m.ToString("000.0");
             }
             else
@@ -909,7 +909,7 @@ namespace ultraDMX_Configuration
                 byte[] SourceData = new byte[ByteCount / 2];
                 for (int i = 0; i < ByteCount; i += 2)
                 {
-                    SourceData[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                    SourceData[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
                 }
                 LengthofFile = SourceData.Length;
 

@@ -425,7 +425,7 @@ namespace Dormerel
                             }
                             break;
                         case DormerelLabelReply.GetWidgetSerialNumber:
-                            if (Length == (UInt16)0x04)
+                            if (Length == 0x04)
                             {
                                 IsValid = true;
                             }

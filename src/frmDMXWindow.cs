@@ -219,7 +219,7 @@ namespace ArtNetRDM
 					G.DrawRectangle(Pens.Gray, PositionHorizontal, PositionVertical, tBlockSize, tBlockSize);
 				}
 
-				if (Math.Round((double)PositionHorizontal, 0) <= Math.Round((double)(this.Width - (tBlockSize + BlockGap) * 2), 0))
+				if (Math.Round(PositionHorizontal, 0) <= Math.Round(this.Width - (tBlockSize + BlockGap) * 2, 0))
 				{
 					PositionHorizontal += tBlockSize + BlockGap;
 				}
