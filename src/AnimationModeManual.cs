@@ -19,9 +19,7 @@ namespace ultraDMX_Configuration
         /// <returns>Output data of length NumberOutput</returns>
         public override byte[] GetNextFrame(int NumberOutput)
         {
-            byte[] thisFrame = base.GetNextFrame(NumberOutput);
-
-            return thisFrame;
+            return base.GetNextFrame(NumberOutput);
         }
     }
 }

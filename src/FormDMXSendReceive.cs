@@ -80,8 +80,7 @@ namespace ultraDMX_Configuration
                 dmxDisplayControl.SetValues(bytes);
 
                 //send the new levels to the widget
-                DormerelOutputOnlySendDMXPacket packet = new DormerelOutputOnlySendDMXPacket(dmxDisplayControl.DMXValues);
-                _Communicator.EnqueuePacket(packet);
+                _Communicator.EnqueuePacket(new DormerelOutputOnlySendDMXPacket(dmxDisplayControl.DMXValues));
 
                 UpdateReceiveTransmit();
             }
@@ -166,8 +165,7 @@ namespace ultraDMX_Configuration
         private void buttonReceive_Click(object sender, EventArgs e)
         {
             this.SetReceiveMode();
-            DormerelGetWidgetParametersRequest request = new DormerelGetWidgetParametersRequest(0);
-            _Communicator.EnqueuePacket(request);
+            _Communicator.EnqueuePacket(new DormerelGetWidgetParametersRequest(0));
         }
 
         private void buttonChase_Click(object sender, EventArgs e)

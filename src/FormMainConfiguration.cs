@@ -172,8 +172,7 @@ namespace ultraDMX_Configuration
             {
                 if (this.InvokeRequired)
                 {
-                    BooleanControlDelgate d = new BooleanControlDelgate(VisibleInvisibleControl);
-                    this.Invoke(d, new object[] { C, Visible });
+                    this.Invoke(new BooleanControlDelgate(VisibleInvisibleControl), new object[] { C, Visible });
                 }
                 else
                 {
@@ -188,8 +187,7 @@ namespace ultraDMX_Configuration
         {
             if (this.InvokeRequired)
             {
-                BooleanControlDelgate d = new BooleanControlDelgate(EnableDisableControl);
-                this.Invoke(d, new object[] { C, Enabled });
+                this.Invoke(new BooleanControlDelgate(EnableDisableControl), new object[] { C, Enabled });
             }
             else
             {
@@ -626,13 +624,11 @@ namespace ultraDMX_Configuration
         private void ButtonApply_Click(object sender, EventArgs e)
         {
             // send widget setup
-            DormerelSetWidgetParametersRequest req1 = new DormerelSetWidgetParametersRequest(Convert.ToByte(trackBarDMXBreakTime.Value), Convert.ToByte(trackBarDMXMarkAfterBreakTime.Value), Convert.ToByte(trackBarOutputRate.Value));
-            _DormerelCommunicator.EnqueuePacket(req1);
+            _DormerelCommunicator.EnqueuePacket(new DormerelSetWidgetParametersRequest(Convert.ToByte(trackBarDMXBreakTime.Value), Convert.ToByte(trackBarDMXMarkAfterBreakTime.Value), Convert.ToByte(trackBarOutputRate.Value)));
             _WaitingForWidgetConfirmation = 2;
 
             //refresh widget params
-            DormerelGetWidgetParametersRequest req2 = new DormerelGetWidgetParametersRequest(0x00);
-            _DormerelCommunicator.EnqueuePacket(req2);
+            _DormerelCommunicator.EnqueuePacket(new DormerelGetWidgetParametersRequest(0x00));
 
         }
 
@@ -749,13 +745,10 @@ namespace ultraDMX_Configuration
                             Speed = 0;
                             break;
                     }
-                    DormerelSetCELNZParametersRequest req3 = new DormerelSetCELNZParametersRequest(_FirmwareMajor, _FirmwareMinor, _DeviceID, u, Convert.ToByte(trackBarUSBRetryCount.Value), Convert.ToByte(textBoxFWmajor.Text), Convert.ToByte(textBoxFWminor.Text), Convert.ToByte(comboBoxultraDMXProMode.SelectedIndex), Convert.ToByte(comboBoxRDMMode.SelectedIndex), Speed, Convert.ToByte(trackBarDMXRXSpeed.Value));
-                    _DormerelCommunicator.EnqueuePacket(req3);
+                    _DormerelCommunicator.EnqueuePacket(new DormerelSetCELNZParametersRequest(_FirmwareMajor, _FirmwareMinor, _DeviceID, u, Convert.ToByte(trackBarUSBRetryCount.Value), Convert.ToByte(textBoxFWmajor.Text), Convert.ToByte(textBoxFWminor.Text), Convert.ToByte(comboBoxultraDMXProMode.SelectedIndex), Convert.ToByte(comboBoxRDMMode.SelectedIndex), Speed, Convert.ToByte(trackBarDMXRXSpeed.Value)));
                     _WaitingForCELNZParametersConfirmation = 2;
-                    DormerelGetCELNZParametersRequest req4 = new DormerelGetCELNZParametersRequest();
-                    _DormerelCommunicator.EnqueuePacket(req4);
-                    DormerelGetSerialNumberRequest req5 = new DormerelGetSerialNumberRequest();
-                    _DormerelCommunicator.EnqueuePacket(req5);
+                    _DormerelCommunicator.EnqueuePacket(new DormerelGetCELNZParametersRequest());
+                    _DormerelCommunicator.EnqueuePacket(new DormerelGetSerialNumberRequest());
 
                 }
                 catch
@@ -773,8 +766,7 @@ namespace ultraDMX_Configuration
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormAbout f = new FormAbout();
-            f.ShowDialog();
+            new FormAbout().ShowDialog();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -856,8 +848,7 @@ namespace ultraDMX_Configuration
                 try
                 {
                     RDM_UID u = RDM_UID.Parse(textBoxUID.Text);
-                    DormerelSetUIDRequest req6 = new DormerelSetUIDRequest(u);
-                    _DormerelCommunicator.EnqueuePacket(req6);
+                    _DormerelCommunicator.EnqueuePacket(new DormerelSetUIDRequest(u));
                 }
                 catch
                 {
@@ -889,8 +880,7 @@ namespace ultraDMX_Configuration
             try
             {
                 textBoxOutput.Text = "Target placed in bootloader mode";
-                DormerelRebootRequest req9 = new DormerelRebootRequest();
-                _DormerelCommunicator.EnqueuePacket(req9);
+                _DormerelCommunicator.EnqueuePacket(new DormerelRebootRequest());
                 _DormerelCommunicator.ReceiveOverride = true;
 
                 System.Threading.Thread.Sleep(1000);
@@ -899,7 +889,6 @@ namespace ultraDMX_Configuration
                 byte tmp;
                 byte Attempts = 0;
                 int PageSize = 0;
-                int CurrentPageSize = 0;
                 int LengthofFile = 0;
                 int CharsRead = 0;
                 StreamReader sr = new StreamReader(Path.Combine(Application.StartupPath, LoadFileName));
@@ -932,12 +921,10 @@ namespace ultraDMX_Configuration
                     try
                     {
                         System.Threading.Thread.Sleep(50);
-                        tmp = 0;
                         tmp = Convert.ToByte(_DormerelCommunicator.Port.ReadByte());
                         
                         if (tmp == 0x11)
                         {
-                            CurrentPageSize += PageSize;
                             Attempts = 0;
                         }
                         else
@@ -962,7 +949,6 @@ namespace ultraDMX_Configuration
 
                     }
 
-                    CurrentPageSize += PageSize;
                     CharsRead += PageSize;
 
                   }

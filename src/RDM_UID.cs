@@ -21,8 +21,7 @@ namespace Dormerel
         {
           B[I] = Convert.ToByte(S[I], 16);
         }
-        RDM_UID U = new RDM_UID(B);
-        return U;
+        return new RDM_UID(B);
       }
       catch
       {

@@ -150,8 +150,7 @@ namespace Dormerel
 
         public static List<string> GetAvailablePorts()
         {
-            string[] names = SerialPort.GetPortNames();
-            return new List<string>(names);         
+            return new List<string>(SerialPort.GetPortNames());
         }
 
         public void FlushReadBuffer()
@@ -171,20 +170,15 @@ namespace Dormerel
 
         public void RequestInformation()
         {
-            DormerelGetCELNZParametersRequest cdr = new DormerelGetCELNZParametersRequest();
-            this.EnqueuePacket(cdr);
+            this.EnqueuePacket(new DormerelGetCELNZParametersRequest());
 
-            DormerelGetDeviceManufacturerRequest gmr = new DormerelGetDeviceManufacturerRequest();
-            this.EnqueuePacket(gmr);
+            this.EnqueuePacket(new DormerelGetDeviceManufacturerRequest());
 
-            DormerelGetDeviceNameRequest gnr = new DormerelGetDeviceNameRequest();
-            this.EnqueuePacket(gnr);
+            this.EnqueuePacket(new DormerelGetDeviceNameRequest());
 
-            DormerelGetSerialNumberRequest snr = new DormerelGetSerialNumberRequest();
-            this.EnqueuePacket(snr);
+            this.EnqueuePacket(new DormerelGetSerialNumberRequest());
 
-            DormerelGetWidgetParametersRequest gpr = new DormerelGetWidgetParametersRequest(0);
-            this.EnqueuePacket(gpr);
+            this.EnqueuePacket(new DormerelGetWidgetParametersRequest(0));
         }
 
         ~DormerelCommunicator()

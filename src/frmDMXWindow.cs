@@ -253,9 +253,7 @@ namespace ArtNetRDM
 
 			int X = (int)Math.Round(((e.X - (tBlockSize / 2)) / (tBlockSize + BlockGap)));
 			int Y = (int)Math.Round((e.Y - (tBlockSize / 2)) / (tBlockSize + BlockGap));
-			int SelectionNumber = X + Y * _NumberBlocksX;
-
-			_SelectedBlock = SelectionNumber;
+			_SelectedBlock = X + Y * _NumberBlocksX;
 
 			if (_DisplayOnly == false && (_SelectedBlock < _DMXValues.Length  && _SelectedBlock >= 0))
 			{
