@@ -886,7 +886,7 @@ namespace ultraDMX_Configuration
                 System.Threading.Thread.Sleep(1000);
 
 
-                byte tmp;
+                byte Response;
                 byte Attempts = 0;
                 int PageSize = 0;
                 int LengthofFile = 0;
@@ -921,9 +921,9 @@ namespace ultraDMX_Configuration
                     try
                     {
                         System.Threading.Thread.Sleep(50);
-                        tmp = Convert.ToByte(_DormerelCommunicator.Port.ReadByte());
+                        Response = Convert.ToByte(_DormerelCommunicator.Port.ReadByte());
                         
-                        if (tmp == 0x11)
+                        if (Response == 0x11)
                         {
                             Attempts = 0;
                         }
